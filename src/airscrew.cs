@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class airscrew : MonoBehaviour {
+
+    private plane airplane;
+    private float maxSpeed;
+    private Rigidbody planeRigibody;
+
+   // Use this for initialization
+    private void Start () {
+        airplane = GameObject.Find ("GamePlane").GetComponent<plane> ();
+        planeRigibody = airplane.rigidbody;
+        // Stores -1/flySpeedMax, so Update spins backwards in proportion to the fraction of top
+        // speed.
+        maxSpeed = -1f/airplane.flySpeedMax;
+    }
+
+
+
+   private void Update () {
+        // Half of top speed turns -1500 degrees per second.
+        transform.Rotate (0f, 0f, airplane.flySpeed * maxSpeed * 3000f * Time.deltaTime);
+    }
+}

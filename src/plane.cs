@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class plane : MonoBehaviour {
+
+	public float flySpeed;
+	public float flySpeedMax;
+}

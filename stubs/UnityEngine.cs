@@ -59,6 +59,7 @@ namespace UnityEngine {
 	}
 
 	public class MonoBehaviour : Component {
+		internal bool started;
 		Dictionary<IEnumerator, float> waiting = new Dictionary<IEnumerator, float>();
 		public static void print(object message) { Console.WriteLine(message); }
 		public void StartCoroutine(IEnumerator routine) {
@@ -78,12 +79,11 @@ namespace UnityEngine {
 	// The engine's frame: Start once on each new behaviour, Update on each, then due coroutines.
 	public static class Engine {
 		public static List<GameObject> scene = new List<GameObject>();
-		static HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 		public static void Frame(float seconds) {
 			Time.deltaTime = seconds;
 			Time.time += seconds;
 			var behaviours = scene.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
-			behaviours.Where(b => started.Add(b)).ToList().ForEach(b => b.Call("Start"));
+			behaviours.Where(b => !b.started).ToList().ForEach(b => { b.started = true; b.Call("Start"); });
 			behaviours.ForEach(b => b.Call("Update"));
 			behaviours.ForEach(b => b.Wake());
 		}

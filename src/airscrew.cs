@@ -4,12 +4,12 @@ public class airscrew : MonoBehaviour {
 
     private plane airplane;
     private float maxSpeed;
-    private Rigidbody planeRigibody;
+    private Rigidbody planeRigidbody;
 
    // Use this for initialization
     private void Start () {
         airplane = GameObject.Find ("GamePlane").GetComponent<plane> ();
-        planeRigibody = airplane.rigidbody;
+        planeRigidbody = airplane.rigidbody;
         // Stores -1/flySpeedMax, so Update spins backwards in proportion to the fraction of top
         // speed.
         maxSpeed = -1f/airplane.flySpeedMax;

@@ -3,7 +3,7 @@ using UnityEngine;
 public class airscrew : MonoBehaviour {
 
     private plane airplane;
-    private float maxSpeed;
+    private float speedFactor;
     private Rigidbody planeRigidbody;
 
    // Use this for initialization
@@ -12,13 +12,13 @@ public class airscrew : MonoBehaviour {
         planeRigidbody = airplane.rigidbody;
         // Stores -1/flySpeedMax, so Update spins backwards in proportion to the fraction of top
         // speed.
-        maxSpeed = -1f/airplane.flySpeedMax;
+        speedFactor = -1f/airplane.flySpeedMax;
     }
 
 
 
    private void Update () {
         // Half of top speed turns -1500 degrees per second.
-        transform.Rotate (0f, 0f, airplane.flySpeed * maxSpeed * 3000f * Time.deltaTime);
+        transform.Rotate (0f, 0f, airplane.flySpeed * speedFactor * 3000f * Time.deltaTime);
     }
 }

@@ -59,7 +59,7 @@ void Update() {
 		// Update runs every frame, so each portrait frame starts another coroutine that removes
 		// the banner 8 seconds later.
 		if (GetDeviceDefaultOrientation() == 0)
-		StartCoroutine(MyLoadLevel(8.0F)); 
+		StartCoroutine(DestroyBannerAfter(8.0F)); 
 	}
 }
 IEnumerator loadsecad(float delay)
@@ -70,7 +70,7 @@ AdmobAd.Instance().LoadInterstitialAd();
 
 }
 
-IEnumerator MyLoadLevel (float delay) {
+IEnumerator DestroyBannerAfter (float delay) {
 		yield return new WaitForSeconds(delay);
 AdmobAd.Instance().DestroyBannerAd();
 	}

@@ -36,7 +36,7 @@ AdmobAd.Instance().DestroyBannerAd();
 		} else if( loadtype==1)
 			
 		{
-			if (GetDeviceDefaultOrientation() > 0) {
+			if (GetDeviceDefaultOrientation() > PORTRAIT) {
 AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.SmartBanner_Landscape,AdmobAd.AdLayout.Center,false);
 			} else {
 AdmobAd.Instance().LoadBannerAd(AdmobAd.BannerAdType.SmartBanner_Portrait,AdmobAd.AdLayout.Center,false);
@@ -58,7 +58,7 @@ void Update() {
 	{
 		// Update runs every frame, so each portrait frame starts another coroutine that removes
 		// the banner 8 seconds later.
-		if (GetDeviceDefaultOrientation() == 0)
+		if (GetDeviceDefaultOrientation() == PORTRAIT)
 		StartCoroutine(DestroyBannerAfter(8.0F)); 
 	}
 }
